@@ -74,7 +74,7 @@ public class LocalizationImporter : MonoBehaviour
         switch(entry.table) {
             case "Agents":
                 print("666" + table.GetEntry(entry.key));
-                int key = this.table.GetId(entry.key);
+                long key = this.table.GetId(entry.key);
                 break;
         }
     }
