@@ -44,6 +44,9 @@ namespace UnityEngine {
         public static void LogError(object message) => Console.WriteLine(message);
     }
     public class SerializeField : Attribute { }
+    public class ContextMenu : Attribute {
+        public ContextMenu(string itemName) { }
+    }
     public class RequireComponent : Attribute {
         public Type[] types;
         public RequireComponent(params Type[] types) => this.types = types;

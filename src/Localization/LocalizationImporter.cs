@@ -13,6 +13,7 @@ public class LocalizationImporter : MonoBehaviour
     [SerializeField] LocalizationTable locaTable;
     [SerializeField] TableEntry locaEntry;
 
+    [ContextMenu("Import CSV")]
     private void MigrateCsvToLocalizationTable() {
         try {
             Debug.Log("Importing...");
@@ -46,7 +47,7 @@ public class LocalizationImporter : MonoBehaviour
         var rawEntryStrings = csvContent.Split(entrySplitter, StringSplitOptions.None);
         var locaEntries = new List<LocalizationTableEntry>();
         Debug.Log($"Generating entries from {rawEntryStrings.Length} table rows...");
-        for(int i = 1; i < rawEntryStrings.Length-2; i++) {
+        for(int i = 1; i < rawEntryStrings.Length-1; i++) {
             var rawEntry = rawEntryStrings[i].TrimStart();
             locaEntries.Add(GetEntryFromString(rawEntry));
         }
