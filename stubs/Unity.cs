@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using UnityEngine.Events;
 
 namespace UnityEngine {
     public class Object {
@@ -14,9 +15,7 @@ namespace UnityEngine {
     public class Component : Object {
         public GameObject gameObject { get; internal set; }
         public T GetComponent<T>() => gameObject.GetComponent<T>();
-        public void SendMessage(string methodName) {
-            GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(this, null);
-        }
+        public void SendMessage(string methodName) => GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(this, null);
     }
     public class MonoBehaviour : Component {
         public static void print(object message) => Debug.Log(message);
@@ -25,7 +24,6 @@ namespace UnityEngine {
         internal List<Component> components = new List<Component>();
         public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
         public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
-        // As the editor does: the missing required components first, then the component, then its OnValidate.
         Component AddComponent(Type type) {
             foreach(var requiredType in type.GetCustomAttributes<RequireComponent>().SelectMany(required => required.types)) {
                 if(!components.Any(requiredType.IsInstanceOfType)) {
@@ -53,6 +51,28 @@ namespace UnityEngine {
     }
 }
 
+namespace UnityEngine.Events {
+    public delegate void UnityAction<T0>(T0 arg0);
+    public class UnityEvent<T0> {
+        UnityAction<T0> listeners;
+        public void AddListener(UnityAction<T0> call) => listeners += call;
+        public void Invoke(T0 arg0) => listeners?.Invoke(arg0);
+    }
+}
+
+namespace UnityEditor {
+    public static class EditorApplication {
+        public static Action delayCall;
+    }
+}
+
+namespace UnityEditor.Events {
+    public static class UnityEventTools {
+        // With no scene to save it in, the listener is added to the event.
+        public static void AddPersistentListener<T0>(UnityEvent<T0> unityEvent, UnityAction<T0> call) => unityEvent.AddListener(call);
+    }
+}
+
 namespace UnityEngine.Localization {
     public class LocalizedString : Dictionary<string, SmartFormat.PersistentVariables.IVariable> {
         public Tables.TableReference TableReference;
@@ -67,12 +87,8 @@ namespace UnityEngine.Localization {
 }
 
 namespace UnityEngine.Localization.Tables {
-    public struct TableReference {
-        public string TableCollectionName;
-    }
-    public struct TableEntryReference {
-        public string Key;
-    }
+    public struct TableReference { public string TableCollectionName; }
+    public struct TableEntryReference { public string Key; }
     public class SharedTableData {
         Dictionary<string, long> ids = new Dictionary<string, long>();
         public void AddKey(string key) => ids[key] = ids.Count + 1;
@@ -92,10 +108,15 @@ namespace UnityEngine.Localization.SmartFormat.PersistentVariables {
 }
 
 namespace UnityEngine.Localization.Components {
-    public class LocalizeStringEvent : MonoBehaviour { }
+    public class LocalizeStringEvent : MonoBehaviour {
+        public UnityEvent<string> OnUpdateString = new UnityEvent<string>();
+    }
 }
 
 namespace TMPro {
-    public class TMP_Text : UnityEngine.MonoBehaviour { }
+    public class TMP_Text : UnityEngine.MonoBehaviour {
+        public string text;
+        public void SetText(string sourceText) => text = sourceText;
+    }
     public class TextMeshProUGUI : TMP_Text { }
 }

@@ -8,10 +8,14 @@ namespace Localization {
         LocalizeStringEvent localizeStringEvent;
         TMP_Text targetText;
 
+#if UNITY_EDITOR
         void OnValidate() {
             localizeStringEvent = GetComponent<LocalizeStringEvent>();
             targetText = GetComponent<TMP_Text>();
+            UnityEditor.Events.UnityEventTools.AddPersistentListener(localizeStringEvent.OnUpdateString, targetText.SetText);
+            UnityEditor.EditorApplication.delayCall += Done;
         }
+#endif
 
         void Done() {
             DestroyImmediate(this);
