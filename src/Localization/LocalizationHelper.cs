@@ -6,7 +6,7 @@ namespace Localization {
     public static class LocalizationHelper {
         public static LocalizedString GetLocalizedStringWithSetVariable<T>(LocalizedString stringReference, string key, T value) {
             var strRef = new LocalizedString(stringReference.TableReference, stringReference.TableEntryReference);
-                                strRef[key] = new Variable<T> { Value = value };
+            strRef[key] = new Variable<T> { Value = value };
             strRef.RefreshString();
             return strRef;
         }
